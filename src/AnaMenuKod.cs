@@ -14,11 +14,7 @@ public class AnaMenuKod : MonoBehaviour
     public AnaMenuKod()
     {
     }
-    /// <summary>
-    /// Lowercase start is not a Unity message, so the engine never calls it; the initial panel
-    /// state comes only from a UI event or the scene itself.
-    /// </summary>
-    public void start()
+    public void Start()
     {
         AnaMenu.SetActive(true);
         Ayarlar.SetActive(false);
