@@ -14,6 +14,7 @@ using UnityEngine.UI;
 public class Motor
 {
     public const string ilkSahne = "dil";
+    public const float kare = 0.02f;
     public string sahneAdi;
     public List<GameObject> nesneler = new List<GameObject>();
     private List<IEnumerator> rutinler = new List<IEnumerator>();
@@ -177,7 +178,7 @@ public class Motor
 
     public void Kare()
     {
-        Time.kareUzunlugu = 0.02f;
+        Time.kareUzunlugu = kare;
         foreach (MonoBehaviour betik in Betikler(true))
             Gonder(betik, "Update");
         for (int i = 0; i < rutinler.Count; i++)
@@ -211,7 +212,7 @@ public class Motor
             }
             else if (s.Length == 2 && s[0] == "wait" && float.TryParse(s[1], NumberStyles.Float, CultureInfo.InvariantCulture, out sayi))
             {
-                for (int i = (int)Math.Round(sayi / 0.02f); i > 0; i--)
+                for (int i = (int)Math.Round(sayi / kare); i > 0; i--)
                     Kare();
             }
             else if (s.Length == 3 && s[0] == "hit")

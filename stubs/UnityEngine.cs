@@ -43,10 +43,6 @@ namespace UnityEngine
     public class Component
     {
         public GameObject gameObject;
-        public Transform transform
-        {
-            get { return gameObject.transform; }
-        }
         public T GetComponent<T>()
         {
             return gameObject.GetComponent<T>();

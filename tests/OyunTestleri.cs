@@ -217,25 +217,30 @@ public class OyunTestleri
         ZamanVeSes(0, 0.1f);
     }
 
+    private void DevamYenidenVeCikis(string menu, string panel, string devam, string durdur, string cikis)
+    {
+        Oyna("click " + menu + " " + devam);
+        Assert.False(Acik(panel));
+        ZamanVeSes(1, 1);
+        Oyna("click " + menu + " " + durdur);
+        Assert.True(Acik(panel));
+        ZamanVeSes(0, 0);
+        Oyna("click " + menu + " YenidenBaslat");
+        Assert.Contains("Sahne: map1", cikti.ToString());
+        Assert.Equal(1, AudioListener.volume);
+        Oyna("click " + menu + " " + durdur, "click " + menu + " " + cikis);
+        Assert.Equal("anamenu", motor.sahneAdi);
+        ZamanVeSes(1, 1);
+    }
+
     [Fact]
     public void OyunIciMenuDuraklatirVeDevamEttirir()
     {
         motor.SahneYukle("map1");
-        Oyna("click BaslangicPaneli DokunveBasla", "click OyuniciMenu DuraklatmaMenusu");
-        Assert.True(Acik("DuraklatmaMenusu"));
-        ZamanVeSes(0, 0);
-        Oyna("click OyuniciMenu DevamEt");
-        Assert.False(Acik("DuraklatmaMenusu"));
-        ZamanVeSes(1, 1);
-        Oyna("axis anamenu 1");
+        Oyna("click BaslangicPaneli DokunveBasla", "axis anamenu 1");
         Assert.True(Acik("DuraklatmaMenusu"));
         ZamanVeSes(0.001f, 0);
-        Oyna("click OyuniciMenu YenidenBaslat");
-        Assert.Contains("Sahne: map1", cikti.ToString());
-        Assert.Equal(1, AudioListener.volume);
-        Oyna("click OyuniciMenu DuraklatmaMenusu", "click OyuniciMenu AnaMenu");
-        Assert.Equal("anamenu", motor.sahneAdi);
-        ZamanVeSes(1, 1);
+        DevamYenidenVeCikis("OyuniciMenu", "DuraklatmaMenusu", "DevamEt", "DuraklatmaMenusu", "AnaMenu");
     }
 
     [Fact]
@@ -245,15 +250,7 @@ public class OyunTestleri
         Oyna("click BaslangicPaneli DokunveBasla", "key escape");
         Assert.True(Acik("PauseCanvasi"));
         ZamanVeSes(0, 0);
-        Oyna("click PauseMenu Devamett");
-        Assert.False(Acik("PauseCanvasi"));
-        ZamanVeSes(1, 1);
-        Oyna("click PauseMenu Pause", "click PauseMenu YenidenBaslat");
-        Assert.Contains("Sahne: map1", cikti.ToString());
-        Assert.Equal(1, AudioListener.volume);
-        Oyna("click PauseMenu Pause", "click PauseMenu Cikis");
-        Assert.Equal("anamenu", motor.sahneAdi);
-        ZamanVeSes(1, 1);
+        DevamYenidenVeCikis("PauseMenu", "PauseCanvasi", "Devamett", "Pause", "Cikis");
     }
 
     [Fact]
