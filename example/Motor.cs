@@ -218,11 +218,12 @@ public class Motor
             else if (s.Length == 3 && s[0] == "hit")
             {
                 GameObject diger = Bul(s[2]) ?? throw new ArgumentException(s[2] + " yok");
+                Collider carpan = diger.GetComponent<Collider>();
                 foreach (MonoBehaviour betik in NesneninBetikleri(s[1]))
                 {
                     Gonder(betik, "OnCollisionEnter", new Collision { gameObject = diger });
-                    if (diger.GetComponent<Collider>() != null)
-                        Gonder(betik, "OnTriggerEnter", diger.GetComponent<Collider>());
+                    if (carpan != null)
+                        Gonder(betik, "OnTriggerEnter", carpan);
                 }
                 Kare();
             }
