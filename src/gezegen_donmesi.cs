@@ -15,13 +15,9 @@ public class gezegen_donmesi : MonoBehaviour
     /// </summary>
     public void Update()
     {
-        float f;
-        f = gameObject.transform.eulerAngles.y + 1 * Time.deltaTime * hiz;
-        Vector3 g;
-        g = gameObject.transform.eulerAngles;
-        float i = g.y = f;
-        Vector3 j;
-        gameObject.transform.eulerAngles = j = g;
+        Vector3 acilar = gameObject.transform.eulerAngles;
+        acilar.y += Time.deltaTime * hiz;
+        gameObject.transform.eulerAngles = acilar;
     }
     public void Main()
     {
