@@ -15,9 +15,7 @@ public class dilsecimi : MonoBehaviour
     /// </summary>
     public void Update()
     {
-        // Comparing HasKey with true is the same as testing it directly.
-        bool g = true;
-        if (PlayerPrefs.HasKey("DilAyari") == g)
+        if (PlayerPrefs.HasKey("DilAyari"))
         {
             yukeniloyrcanvas.SetActive(true);
             Application.LoadLevel("anamenu");

@@ -49,7 +49,6 @@ public class Finish : MonoBehaviour
     }
     public void Update()
     {
-        bool h = true;
         // While kilit is false the race clock runs; the finish trigger sets it true and stops
         // counting.
         if (kilit == false)
@@ -59,10 +58,10 @@ public class Finish : MonoBehaviour
             dk_text.text = ((int)(sayac / 60)).ToString();
             sn_text.text = ((int)(sayac % 60)).ToString();
         }
-        if (kilit == h)
+        if (kilit)
         {
             bekleme_suresi = (-1 * Time.deltaTime) + bekleme_suresi;
-            if (bitis_ekrani_aktifmi == h)
+            if (bitis_ekrani_aktifmi)
             {
                 // With timeScale at 0.00001 after the finish this countdown runs very slowly, so
                 // ekran_kapatma_suresi must be tiny for the end screen to appear promptly.
