@@ -54,18 +54,18 @@ public class Finish : MonoBehaviour
         if (kilit == false)
         {
             // Time.deltaTime is scaled, so the clock stops whenever timeScale is 0.
-            sayac = (1 * Time.deltaTime) + sayac;
+            sayac += Time.deltaTime;
             dk_text.text = ((int)(sayac / 60)).ToString();
             sn_text.text = ((int)(sayac % 60)).ToString();
         }
         if (kilit)
         {
-            bekleme_suresi = (-1 * Time.deltaTime) + bekleme_suresi;
+            bekleme_suresi -= Time.deltaTime;
             if (bitis_ekrani_aktifmi)
             {
                 // With timeScale at 0.00001 after the finish this countdown runs very slowly, so
                 // ekran_kapatma_suresi must be tiny for the end screen to appear promptly.
-                ekran_kapatma_suresi = (-1 * Time.deltaTime) + ekran_kapatma_suresi;
+                ekran_kapatma_suresi -= Time.deltaTime;
                 if (ekran_kapatma_suresi <= 0)
                 {
                     bitis_sonrasi_ekran.SetActive(true);
