@@ -262,7 +262,7 @@ public class Motor
             Text yazi = nesne.GetComponent<Text>();
             Console.WriteLine("  " + nesne.name + (nesne.activeSelf ? " acik" : " kapali") + (yazi == null ? "" : " \"" + yazi.text + "\""));
         }
-        GameObject gezegen = nesneler.FirstOrDefault(n => n.GetComponent<gezegen_donmesi>() != null);
+        GameObject gezegen = Bul("Gezegen");
         if (gezegen != null)
             Console.WriteLine("Gezegen Y acisi: " + gezegen.transform.eulerAngles.y.ToString("0.#", CultureInfo.InvariantCulture));
         Console.WriteLine("Zaman olcegi: " + Time.timeScale.ToString(CultureInfo.InvariantCulture) + ", ses: " + AudioListener.volume.ToString(CultureInfo.InvariantCulture) + ", kalite: " + QualitySettings.currentLevel);
